@@ -1,0 +1,29 @@
+using System;
+using UnityEngine;
+/// <summary>
+/// Holds part counters and a mission reference; its trigger handler does nothing.
+/// </summary>
+public class PartsPickup : MonoBehaviour
+{
+	[NonSerialized]
+	private mission time;
+	public int partsfinded;
+	public int partsneed;
+	public int starpart;
+	/// <summary>
+	/// The mission object is looked up once and kept in time.
+	/// </summary>
+	public virtual void Awake()
+	{
+		time = (mission)UnityEngine.Object.FindObjectOfType(typeof(mission));
+	}
+
+	public virtual void OnTriggerEnter( Collider BATTARY)
+	{
+	}
+
+	public virtual void Main()
+	{
+	}
+
+}
