@@ -40,7 +40,7 @@ namespace UnityEngine
 
 		public override string ToString()
 		{
-			return string.Format("({0}, {1}, {2})", x, y, z);
+			return string.Format("({0:F1}, {1:F1}, {2:F1})", x, y, z);
 		}
 	}
 

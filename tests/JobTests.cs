@@ -1,7 +1,6 @@
-using System;
-using System.Reflection;
 using UnityEngine;
 using Xunit;
+using static Host;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
@@ -27,33 +26,6 @@ public class JobTests
 		GameObject keeper = new GameObject("Brain");
 		brain = keeper.AddComponent<BrainScript>();
 		keeper.AddComponent<dontDestroy>().Awake();
-	}
-
-	/// <summary>
-	/// A script on a new game object, each of its GUIStyle fields named after the field.
-	/// </summary>
-	private static T Make<T>() where T : Component, new()
-	{
-		T script = new GameObject(typeof(T).Name).AddComponent<T>();
-		foreach (FieldInfo field in typeof(T).GetFields())
-		{
-			if (field.FieldType == typeof(GUIStyle))
-			{
-				field.SetValue(script, new GUIStyle { name = field.Name });
-			}
-		}
-		return script;
-	}
-
-	private static void Tap(Action onGUI, float x, float y)
-	{
-		GUI.StartPass(new Vector2(x, y));
-		onGUI();
-	}
-
-	private static bool Drawn(string style)
-	{
-		return GUI.draws.Exists(draw => draw.style != null && draw.style.name == style);
 	}
 
 	private GameModeMenu GameMode()
@@ -278,16 +250,6 @@ public class JobTests
 		pickup.OnTriggerEnter(new GameObject("car").AddComponent<Collider>());
 		Assert.Equal(10f, ((mission)UnityEngine.Object.FindObjectOfType(typeof(mission))).myTimer);
 		Assert.Contains(pickup.gameObject, GameObject.live);
-	}
-
-	private static WheelCollider Wheel(float x, float hitDepth)
-	{
-		WheelCollider wheel = new GameObject("Wheel").AddComponent<WheelCollider>();
-		wheel.transform.position = new Vector3(x, 0.5f, 0f);
-		wheel.radius = 0.3f;
-		wheel.suspensionDistance = 0.4f;
-		wheel.contact = new WheelHit { point = new Vector3(x, 0.5f - hitDepth, 0f) };
-		return wheel;
 	}
 
 	private static Rigidbody AntiRoll(WheelCollider left, WheelCollider right)

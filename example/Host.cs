@@ -1,0 +1,51 @@
+using System;
+using System.Reflection;
+using UnityEngine;
+/// <summary>
+/// What the example and the tests do as the engine: make a scene's objects and tap in a GUI pass.
+/// </summary>
+public static class Host
+{
+	/// <summary>
+	/// A script on a new game object, each of its GUIStyle fields named after the field.
+	/// </summary>
+	public static T Make<T>() where T : Component, new()
+	{
+		T script = new GameObject(typeof(T).Name).AddComponent<T>();
+		foreach (FieldInfo field in typeof(T).GetFields())
+		{
+			if (field.FieldType == typeof(GUIStyle))
+			{
+				field.SetValue(script, new GUIStyle { name = field.Name });
+			}
+		}
+		return script;
+	}
+
+	/// <summary>
+	/// One GUI pass with a tap at that screen point.
+	/// </summary>
+	public static void Tap(Action onGUI, float x, float y)
+	{
+		GUI.StartPass(new Vector2(x, y));
+		onGUI();
+	}
+
+	public static bool Drawn(string style)
+	{
+		return GUI.draws.Exists(draw => draw.style != null && draw.style.name == style);
+	}
+
+	/// <summary>
+	/// A wheel at x whose ground contact lies hitDepth below it.
+	/// </summary>
+	public static WheelCollider Wheel(float x, float hitDepth)
+	{
+		WheelCollider wheel = new GameObject("Wheel").AddComponent<WheelCollider>();
+		wheel.transform.position = new Vector3(x, 0.5f, 0f);
+		wheel.radius = 0.3f;
+		wheel.suspensionDistance = 0.4f;
+		wheel.contact = new WheelHit { point = new Vector3(x, 0.5f - hitDepth, 0f) };
+		return wheel;
+	}
+}
