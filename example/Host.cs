@@ -37,6 +37,22 @@ public static class Host
 	}
 
 	/// <summary>
+	/// A race start with prefabs CAR1 to CAR8 and its spawn point; Awake is the caller's.
+	/// </summary>
+	public static RacingTrack Track(float x, float y, float z)
+	{
+		RacingTrack track = Make<RacingTrack>();
+		for (int n = 1; n <= 8; n++)
+		{
+			typeof(RacingTrack).GetField("CAR" + n).SetValue(track, new GameObject("CAR" + n).transform);
+		}
+		track.xpos1 = x;
+		track.ypos1 = y;
+		track.zpos1 = z;
+		return track;
+	}
+
+	/// <summary>
 	/// A wheel at x whose ground contact lies hitDepth below it.
 	/// </summary>
 	public static WheelCollider Wheel(float x, float hitDepth)

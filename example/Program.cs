@@ -50,15 +50,7 @@ public static class Program
 		Tap(secret.OnGUI, 835, 595);
 		Console.WriteLine("6. Secret car: sets selectedPlayerCar {0}, loads level {1}", brain.selectedPlayerCar, Application.loadedLevel);
 
-		RacingTrack track = Make<RacingTrack>();
-		for (int n = 1; n <= 8; n++)
-		{
-			typeof(RacingTrack).GetField("CAR" + n).SetValue(track, new GameObject("CAR" + n).transform);
-		}
-		track.xpos1 = 12f;
-		track.ypos1 = 0.5f;
-		track.zpos1 = -40f;
-		track.Awake();
+		Track(12f, 0.5f, -40f).Awake();
 		GameObject car = GameObject.live.Find(gameObject => gameObject.name.EndsWith("(Clone)"));
 		Console.WriteLine("7. Race start: spawns {0} at {1}", car.name, car.transform.position);
 

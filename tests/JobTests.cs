@@ -192,24 +192,11 @@ public class JobTests
 		Assert.Equal(2, Application.loadedLevel);
 	}
 
-	private RacingTrack Track()
-	{
-		RacingTrack track = Make<RacingTrack>();
-		for (int n = 1; n <= 8; n++)
-		{
-			typeof(RacingTrack).GetField("CAR" + n).SetValue(track, new GameObject("CAR" + n).transform);
-		}
-		track.xpos1 = 4f;
-		track.ypos1 = 1f;
-		track.zpos1 = -2f;
-		return track;
-	}
-
 	[Fact]
 	public void RaceStartSpawnsTheChosenCarAtTheStart()
 	{
 		brain.selectedPlayerCar = 5;
-		Track().Awake();
+		Track(4f, 1f, -2f).Awake();
 		GameObject car = GameObject.live.Find(gameObject => gameObject.name.EndsWith("(Clone)"));
 		Assert.Equal("CAR5(Clone)", car.name);
 		Assert.Equal(new Vector3(4f, 1f, -2f), car.transform.position);
@@ -219,7 +206,7 @@ public class JobTests
 	public void CarNumberWithNoCarSpawnsNothing()
 	{
 		brain.selectedPlayerCar = 9;
-		RacingTrack track = Track();
+		RacingTrack track = Track(4f, 1f, -2f);
 		int count = GameObject.live.Count;
 		track.Awake();
 		Assert.Equal(count, GameObject.live.Count);
