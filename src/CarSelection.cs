@@ -92,22 +92,22 @@ public class CarSelection : MonoBehaviour
 			if (GUI.Button(new Rect(356f, 163f, 105f, 97f), string.Empty, car8))
 			{
 			}
-			if ((window == 4))
+		}
+		if ((window == 4))
+		{
+			AutoResize(480, 320);
+			GUI.Box(new Rect(115f, 111f, 250f, 98f), string.Empty, sloadscr);
+			if (GUI.Button(new Rect(190f, 183f, 100f, 50f), string.Empty, back))
 			{
-				AutoResize(480, 320);
-				GUI.Box(new Rect(115f, 111f, 250f, 98f), string.Empty, sloadscr);
-				if (GUI.Button(new Rect(190f, 183f, 100f, 50f), string.Empty, back))
-				{
-					window = 0;
-				}
+				window = 0;
 			}
+		}
+		if ((window == 5))
+		{
+			GUI.Box(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), string.Empty, fon3);
 			if ((window == 5))
 			{
-				GUI.Box(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), string.Empty, fon3);
-				if ((window == 5))
-				{
-					AutoResize(480, 320);
-				}
+				AutoResize(480, 320);
 			}
 		}
 	}

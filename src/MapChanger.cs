@@ -150,12 +150,13 @@ public class MapChanger : MonoBehaviour
 				Application.LoadLevel(10);
 				window = 4;
 			}
-		}
-		// From here on the buttons are outside the window 0 block, so they still draw while the
-		// loading or locked box is shown. Every one only opens the locked notice.
+		// The window 0 block goes on to track 16's buttons, so none of them draws or takes a tap while
+		// the loading or locked box is shown. Tracks 7 to 16 only open the locked notice.
 		if (theBrain.starr6 == 3 && GUI.Button(new Rect(310f, 80f, 60f, 60f), string.Empty, map6st3))
 		{
-			window = 5;
+			theBrain.selectedrace = 6;
+			Application.LoadLevel(10);
+			window = 4;
 		}
 		if (theBrain.starr7 == 0 && GUI.Button(new Rect(370f, 80f, 60f, 60f), string.Empty, map7st0))
 		{
@@ -237,6 +238,7 @@ public class MapChanger : MonoBehaviour
 		if (theBrain.starr16 == 3 && GUI.Button(new Rect(230f, 260f, 70f, 70f), string.Empty, map16st3))
 		{
 			window = 5;
+		}
 		}
 		// Loading overlay drawn over the menu while a scene load from a track button is pending.
 		if ((window == 4))

@@ -47,14 +47,14 @@ public class SecretCarMenu : MonoBehaviour
 				theBrain.selectedPlayerCar = 8;
 				Application.LoadLevel(4);
 			}
-			if ((window == 4))
+		}
+		if ((window == 4))
+		{
+			AutoResize(480, 320);
+			GUI.Box(new Rect(115f, 111f, 250f, 98f), string.Empty, sloadscr);
+			if (GUI.Button(new Rect(190f, 183f, 100f, 50f), string.Empty, back))
 			{
-				AutoResize(480, 320);
-				GUI.Box(new Rect(115f, 111f, 250f, 98f), string.Empty, sloadscr);
-				if (GUI.Button(new Rect(190f, 183f, 100f, 50f), string.Empty, back))
-				{
-					window = 0;
-				}
+				window = 0;
 			}
 		}
 	}

@@ -106,6 +106,13 @@ public class JobTests
 		Assert.Equal(6, brain.selectedrace);
 		Assert.Equal(10, Application.loadedLevel);
 
+		brain.starr6 = 3;
+		Application.loadedLevel = 0;
+		menu = Tracks();
+		Tap(menu.OnGUI, 680, 220);
+		Assert.Equal(10, Application.loadedLevel);
+		Assert.Equal(4, menu.window);
+
 		Tap(Tracks().OnGUI, 30, 580);
 		Assert.Equal(1, Application.loadedLevel);
 	}
@@ -125,9 +132,8 @@ public class JobTests
 	[Fact]
 	public void LockedTracksOpenTheNoticeAndOkClosesIt()
 	{
-		brain.starr6 = 3;
 		MapChanger menu = Tracks();
-		Tap(menu.OnGUI, 680, 220);
+		Tap(menu.OnGUI, 740, 220);
 		Assert.Equal(5, menu.window);
 		Assert.True(Drawn("locked"));
 		Assert.Equal(0, Application.loadedLevel);
