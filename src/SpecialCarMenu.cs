@@ -68,8 +68,7 @@ public class SpecialCarMenu : MonoBehaviour
 	/// </summary>
 	public static void AutoResize( int screenWidth,  int screenHeight)
 	{
-		Vector2 vector2 = new Vector2((float)Screen.width / UnityScript.Lang.UnityBuiltins.parseFloat(screenWidth), (float)Screen.height / UnityScript.Lang.UnityBuiltins.parseFloat(screenHeight));
-		GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, new Vector3(vector2.x, vector2.y, 1f));
+		GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, new Vector3((float)Screen.width / screenWidth, (float)Screen.height / screenHeight, 1f));
 	}
 
 	public virtual void Main()
