@@ -29,35 +29,35 @@ public class RacingTrack : MonoBehaviour
 		// same xpos1, ypos1, zpos1 point with no rotation.
 		if ((theBrain.selectedPlayerCar == 1))
 		{
-			UnityEngine.Object.Instantiate(CAR1, new Vector3(xpos1, ypos1, zpos1), Quaternion.Euler(0f, 0f, 0f));
+			UnityEngine.Object.Instantiate(CAR1, new Vector3(xpos1, ypos1, zpos1), Quaternion.identity);
 		}
 		if ((theBrain.selectedPlayerCar == 2))
 		{
-			UnityEngine.Object.Instantiate(CAR2, new Vector3(xpos1, ypos1, zpos1), Quaternion.Euler(0f, 0f, 0f));
+			UnityEngine.Object.Instantiate(CAR2, new Vector3(xpos1, ypos1, zpos1), Quaternion.identity);
 		}
 		if ((theBrain.selectedPlayerCar == 3))
 		{
-			UnityEngine.Object.Instantiate(CAR3, new Vector3(xpos1, ypos1, zpos1), Quaternion.Euler(0f, 0f, 0f));
+			UnityEngine.Object.Instantiate(CAR3, new Vector3(xpos1, ypos1, zpos1), Quaternion.identity);
 		}
 		if ((theBrain.selectedPlayerCar == 4))
 		{
-			UnityEngine.Object.Instantiate(CAR4, new Vector3(xpos1, ypos1, zpos1), Quaternion.Euler(0f, 0f, 0f));
+			UnityEngine.Object.Instantiate(CAR4, new Vector3(xpos1, ypos1, zpos1), Quaternion.identity);
 		}
 		if ((theBrain.selectedPlayerCar == 5))
 		{
-			UnityEngine.Object.Instantiate(CAR5, new Vector3(xpos1, ypos1, zpos1), Quaternion.Euler(0f, 0f, 0f));
+			UnityEngine.Object.Instantiate(CAR5, new Vector3(xpos1, ypos1, zpos1), Quaternion.identity);
 		}
 		if ((theBrain.selectedPlayerCar == 6))
 		{
-			UnityEngine.Object.Instantiate(CAR6, new Vector3(xpos1, ypos1, zpos1), Quaternion.Euler(0f, 0f, 0f));
+			UnityEngine.Object.Instantiate(CAR6, new Vector3(xpos1, ypos1, zpos1), Quaternion.identity);
 		}
 		if ((theBrain.selectedPlayerCar == 7))
 		{
-			UnityEngine.Object.Instantiate(CAR7, new Vector3(xpos1, ypos1, zpos1), Quaternion.Euler(0f, 0f, 0f));
+			UnityEngine.Object.Instantiate(CAR7, new Vector3(xpos1, ypos1, zpos1), Quaternion.identity);
 		}
 		if ((theBrain.selectedPlayerCar == 8))
 		{
-			UnityEngine.Object.Instantiate(CAR8, new Vector3(xpos1, ypos1, zpos1), Quaternion.Euler(0f, 0f, 0f));
+			UnityEngine.Object.Instantiate(CAR8, new Vector3(xpos1, ypos1, zpos1), Quaternion.identity);
 		}
 	}
 

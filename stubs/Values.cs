@@ -45,17 +45,11 @@ namespace UnityEngine
 	}
 
 	/// <summary>
-	/// Keeps the Euler angles it was made from; nothing is rotated by it.
+	/// Nothing is rotated by it.
 	/// </summary>
 	public struct Quaternion
 	{
-		public Vector3 eulerAngles;
-		public static readonly Quaternion identity = Euler(0f, 0f, 0f);
-
-		public static Quaternion Euler(float x, float y, float z)
-		{
-			return new Quaternion { eulerAngles = new Vector3(x, y, z) };
-		}
+		public static readonly Quaternion identity = new Quaternion();
 	}
 
 	public struct Rect
