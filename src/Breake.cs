@@ -24,7 +24,7 @@ public class Breake : MonoBehaviour
 		// pixels.
 		transform.position = Vector3.zero;
 		transform.localScale = Vector3.zero;
-		guiTexture.pixelInset = new Rect(10f, 0f, (float)scaledWidth, (float)scaledHeight);
+		guiTexture.pixelInset = new Rect(10f, 0f, scaledWidth, scaledHeight);
 	}
 
 	/// <summary>

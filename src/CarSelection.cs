@@ -36,7 +36,7 @@ public class CarSelection : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		GUI.Box(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), string.Empty, fon);
+		GUI.Box(new Rect(0f, 0f, Screen.width, Screen.height), string.Empty, fon);
 		if (window == 0)
 		{
 			GUI.skin = style;
@@ -104,7 +104,7 @@ public class CarSelection : MonoBehaviour
 		}
 		if ((window == 5))
 		{
-			GUI.Box(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), string.Empty, fon3);
+			GUI.Box(new Rect(0f, 0f, Screen.width, Screen.height), string.Empty, fon3);
 			if ((window == 5))
 			{
 				AutoResize(480, 320);

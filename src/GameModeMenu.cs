@@ -26,7 +26,7 @@ public class GameModeMenu : MonoBehaviour
 		GUI.skin = skin;
 		if ((window == 0))
 		{
-			GUI.Box(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), string.Empty, fon);
+			GUI.Box(new Rect(0f, 0f, Screen.width, Screen.height), string.Empty, fon);
 		}
 		if ((window == 0))
 		{

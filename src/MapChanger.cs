@@ -70,7 +70,7 @@ public class MapChanger : MonoBehaviour
 	{
 		GUI.skin = style;
 		// The background is drawn before the matrix is scaled, so it covers the real screen size.
-		GUI.Box(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), string.Empty, boxstyle);
+		GUI.Box(new Rect(0f, 0f, Screen.width, Screen.height), string.Empty, boxstyle);
 		if (window == 0)
 		{
 			// Rects below are in the 480x320 virtual layout; track buttons are 60 units apart, two
@@ -243,7 +243,7 @@ public class MapChanger : MonoBehaviour
 		// Loading overlay drawn over the menu while a scene load from a track button is pending.
 		if ((window == 4))
 		{
-			GUI.Box(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), string.Empty, loading);
+			GUI.Box(new Rect(0f, 0f, Screen.width, Screen.height), string.Empty, loading);
 			if ((window == 4))
 			{
 				AutoResize(480, 320);

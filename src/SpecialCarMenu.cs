@@ -32,7 +32,7 @@ public class SpecialCarMenu : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		GUI.Box(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), string.Empty, fon);
+		GUI.Box(new Rect(0f, 0f, Screen.width, Screen.height), string.Empty, fon);
 		if (window == 0)
 		{
 			GUI.skin = style;

@@ -8,7 +8,7 @@ public class start : MonoBehaviour
 	public GUIStyle style;
 	public virtual void OnGUI()
 	{
-		if ((window == 0) && GUI.Button(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), string.Empty, style))
+		if ((window == 0) && GUI.Button(new Rect(0f, 0f, Screen.width, Screen.height), string.Empty, style))
 		{
 			Application.LoadLevel(1);
 		}
