@@ -24,7 +24,6 @@ public class Antiroll_Bar : MonoBehaviour {
 	public virtual void FixedUpdate()
 	{
 		WheelHit _Hit;
-		_Hit = new WheelHit();
 		// 1 means fully extended; a wheel off the ground keeps this value.
 		float _LeftTravel = 1.0f;
 		float _RightTravel = 1.0f;
