@@ -6,19 +6,19 @@ using UnityEngine;
 public class PartsPickup : MonoBehaviour
 {
 	[NonSerialized]
-	private mission time;
+	private mission theMission;
 	public int partsfinded;
 	public int partsneed;
 	public int starpart;
 	/// <summary>
-	/// The mission object is looked up once and kept in time.
+	/// The mission object is looked up once and kept in theMission.
 	/// </summary>
 	public virtual void Awake()
 	{
-		time = (mission)UnityEngine.Object.FindObjectOfType(typeof(mission));
+		theMission = (mission)UnityEngine.Object.FindObjectOfType(typeof(mission));
 	}
 
-	public virtual void OnTriggerEnter( Collider BATTARY)
+	public virtual void OnTriggerEnter( Collider other)
 	{
 	}
 

@@ -7,22 +7,22 @@ using UnityEngine;
 public class TimeBonusPickup : MonoBehaviour
 {
 	[NonSerialized]
-	private mission time;
+	private mission theMission;
 	public int timeplus;
 	/// <summary>
 	/// The mission object must exist when this wakes; it is found once.
 	/// </summary>
 	public virtual void Awake()
 	{
-		time = (mission)UnityEngine.Object.FindObjectOfType(typeof(mission));
+		theMission = (mission)UnityEngine.Object.FindObjectOfType(typeof(mission));
 	}
 
-	public virtual void OnTriggerEnter( Collider BATTARY)
+	public virtual void OnTriggerEnter( Collider other)
 	{
 		// Matching is by object name only, so renaming that object stops the bonus.
-		if ((BATTARY.gameObject.name == "timeplus"))
+		if ((other.gameObject.name == "timeplus"))
 		{
-			time.myTimer = (time.myTimer + timeplus);
+			theMission.myTimer = (theMission.myTimer + timeplus);
 			// Destroying this object makes the bonus apply once.
 			UnityEngine.Object.Destroy(gameObject);
 		}
