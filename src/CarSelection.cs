@@ -105,10 +105,7 @@ public class CarSelection : MonoBehaviour
 		if ((window == 5))
 		{
 			GUI.Box(new Rect(0f, 0f, Screen.width, Screen.height), string.Empty, fon3);
-			if ((window == 5))
-			{
-				AutoResize(480, 320);
-			}
+			AutoResize(480, 320);
 		}
 	}
 

@@ -244,10 +244,7 @@ public class MapChanger : MonoBehaviour
 		if ((window == 4))
 		{
 			GUI.Box(new Rect(0f, 0f, Screen.width, Screen.height), string.Empty, loading);
-			if ((window == 4))
-			{
-				AutoResize(480, 320);
-			}
+			AutoResize(480, 320);
 		}
 		// Locked notice; OK sets window back to 0 so the track buttons work again.
 		if ((window == 5))
