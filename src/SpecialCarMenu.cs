@@ -64,7 +64,7 @@ public class SpecialCarMenu : MonoBehaviour
 
 	/// <summary>
 	/// Scales GUI.matrix so virtual coordinates fill the screen, e.g. on 960x640 both factors are
-	/// 2, so a rect at x=380 draws at 1140 logical... pixels 760. Aspect ratio is not kept.
+	/// 2, so a rect at x=380 draws at pixel 760. Aspect ratio is not kept.
 	/// </summary>
 	public static void AutoResize( int screenWidth,  int screenHeight)
 	{
