@@ -46,7 +46,6 @@ namespace UnityEngine
 			}
 			clone.transform.localScale = source.transform.localScale;
 			clone.transform.position = position;
-			clone.transform.rotation = rotation;
 			return original is GameObject ? clone : clone.GetComponent(original.GetType());
 		}
 
@@ -149,7 +148,6 @@ namespace UnityEngine
 	public class Transform : Component
 	{
 		public Vector3 position;
-		public Quaternion rotation = Quaternion.identity;
 		public Vector3 localScale = new Vector3(1f, 1f, 1f);
 
 		public Vector3 up
